@@ -1,0 +1,37 @@
+using UnityEngine;
+using CylaLin; //библиотека для работы с сериалайзом
+
+public class PlayerStatistics
+{
+
+    public static string filename = "stat";
+
+    /// <summary>
+    /// The file lives under persistentDataPath, which survives app restarts; the same path is
+    /// rebuilt in Load, so both must change together.
+    /// </summary>
+    public static void Save(StatisticsSerializableData _dataToSave)
+    {
+        string folder = Application.persistentDataPath;
+        string path = folder + "/" + filename;
+        CylaLin.Serializer.Serialize<StatisticsSerializableData>(_dataToSave, path);
+    }
+
+    private static StatisticsSerializableData Load()
+    {
+        string folder = Application.persistentDataPath;
+        string path = folder + "/" + filename;
+        StatisticsSerializableData loadedData = CylaLin.Serializer.Deserialize<StatisticsSerializableData>(path);
+        return loadedData;
+    }
+
+    /// <summary>
+    /// Returns whatever the serializer reads from that path; the result is passed through
+    /// unchecked.
+    /// </summary>
+    public static StatisticsSerializableData GetData()
+    {
+        StatisticsSerializableData data = Load();
+        return data;
+    }
+}
