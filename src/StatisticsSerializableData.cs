@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// The player's statistics as PlayerStatistics saves them.
+/// </summary>
+[Serializable]
+public class StatisticsSerializableData
+{
+}
