@@ -115,8 +115,8 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine)
         {
-            Routine started = new Routine { owner = this, routine = routine };
-            if (started.Advance()) Host.routines.Add(started);
+            Routine running = new Routine { owner = this, routine = routine };
+            if (running.Advance()) Host.routines.Add(running);
         }
 
         public void StopCoroutine(IEnumerator routine)
