@@ -28,24 +28,30 @@ public class AdsRibbon : MonoBehaviour
 
     #region PUBLIC METHODS (like interface) SHOW
     /// <summary>
-    /// Kept so Hide can stop a show sequence that is still waiting.
+    /// Kept so a new show or Hide can stop a show sequence that is still waiting.
     /// </summary>
     IEnumerator show_ads_coroutine; // нужна чтобы прерывать операции с показом
     // Вывод только одной кнопки - No ads
     public void ShowNoAdsOnly()
     {
+        if (show_ads_coroutine != null)
+            StopCoroutine(show_ads_coroutine);
         show_ads_coroutine = Show_Ads_Coroutine(true, false);
         StartCoroutine(show_ads_coroutine);
     }
     // Вывод только одной кнопки - Video
     public void ShowVideoOnly()
     {
+        if (show_ads_coroutine != null)
+            StopCoroutine(show_ads_coroutine);
         show_ads_coroutine = Show_Ads_Coroutine(false, true);
         StartCoroutine(show_ads_coroutine);
     }
     // Вывод сразу двух кнопок - No ads и Video
     public void ShowNoadsWithVideo()
     {
+        if (show_ads_coroutine != null)
+            StopCoroutine(show_ads_coroutine);
         show_ads_coroutine = Show_Ads_Coroutine(true, true);
         StartCoroutine(show_ads_coroutine);
     }

@@ -10,10 +10,13 @@ public class AdsService : MonoBehaviour
 
     private void Awake()
     {
-        // Singleton runs before InitializeClient, so a duplicate is destroyed before it builds a
+        // Singleton runs before InitializeClient, so a duplicate is destroyed and builds no
         // second ad client.
         this.Singleton();
-        this.InitializeClient();
+        if (AdsService.instance == this)
+        {
+            this.InitializeClient();
+        }
     }
 
     private void Singleton()

@@ -33,8 +33,9 @@ public class CameraTwoKeyAnimator : MonoBehaviour
         while (_t < 1f)
         {
             // Eases toward 1 by a fraction of the remaining gap each frame, e.g. at 60 fps about
-            // 6.7% per frame; the loop ends only when float rounding makes _t reach 1.
+            // 6.7% per frame; within 0.1% of 1 it snaps to 1, as float rounding stalls just below it.
             _t = Mathf.Lerp(_t, 1f, Time.deltaTime * 4f);
+            if (1f - _t < 0.001f) _t = 1f;
             KeyApply(key1Position + _deltaPos * _t, key1Zoom + _deltaZoom * _t);
             yield return null;
         }

@@ -31,10 +31,10 @@ public class DebriefingCoinsLabel : MonoBehaviour {
     }
 
     IEnumerator Coroutine_AddingAnimated(int _value, int _step){
-        // Step must be positive or this loop never ends. The label can overshoot the target: from
-        // 0 toward 25 in steps of 10 it shows 10, 20, 30.
+        // Step must be positive or this loop never ends. The last step stops at the target: from
+        // 0 toward 25 in steps of 10 it shows 10, 20, 25.
         while(value < _value){
-            value += _step;
+            value = Mathf.Min(value + _step, _value);
 
             coinsLabel.text = value.ToString();
 			AudioController.instance.PlayRewardCoinsIncrease();

@@ -45,9 +45,11 @@ public class AdsTests : SceneTest
     {
         Host.PressKey(KeyCode.Alpha2);
         Host.RunFrame(Frame);
+        Host.PressKey(KeyCode.Alpha1);
+        Host.RunFrame(Frame);
         Find<AdsRibbon>("AdsRibbon").Hide();
         Run(0.5f);
-        Assert.False(Find("AdsPanel").activeSelf || Find("VideoButton").activeSelf);
+        Assert.False(Find("AdsPanel").activeSelf || Find("VideoButton").activeSelf || Find("NoAdsButton").activeSelf);
     }
 
     [Fact]
@@ -58,6 +60,7 @@ public class AdsTests : SceneTest
         new GameObject("Ads of another scene").AddComponent<AdsService>();
         Assert.Same(service, AdsService.instance);
         Assert.Single(Host.Objects, o => o.GetComponent<AdsService>() != null);
+        Assert.Equal(1, Logged("Ads: interstitial loaded"));
 
         int closed = 0, finished = 0, loaded = 0;
         service.SetHandleOnInterstitialClosed(() => closed++);

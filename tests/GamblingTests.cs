@@ -44,7 +44,7 @@ public class GamblingTests : SceneTest
     }
 
     [Fact]
-    public void DebriefingShowsTheCoinsAndCountsPastItsTarget()
+    public void DebriefingShowsTheCoinsAndCountsUpToItsTarget()
     {
         SaveCoins(12);
         Build();
@@ -57,7 +57,7 @@ public class GamblingTests : SceneTest
         Run(0.05f);
         Assert.Equal("22", label.coinsLabel.text);
         Run(0.5f);
-        Assert.Equal("32", label.coinsLabel.text);
+        Assert.Equal("30", label.coinsLabel.text);
         Assert.Equal(2, Logged("Sound: RewardCoinsIncrease"));
 
         label.OnCoinsButton();
