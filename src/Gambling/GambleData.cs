@@ -102,15 +102,15 @@ namespace Gambling
         }
         public void SavePurchasing ()
         {
-            CharacterSerializableData crochetData = CharacterSerializableData.Load(filename);
+            CharacterSerializableData characterData = CharacterSerializableData.Load(filename);
             // With no saved data for this character a new record is created, so purchase still
             // persists.
-            if (crochetData == null)
+            if (characterData == null)
             {
-                crochetData = new CharacterSerializableData();
+                characterData = new CharacterSerializableData();
             }
-            crochetData._isPurchased = true;
-            CharacterSerializableData.Save(crochetData, filename);
+            characterData._isPurchased = true;
+            CharacterSerializableData.Save(characterData, filename);
         }
     }
 
