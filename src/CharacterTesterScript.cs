@@ -25,8 +25,6 @@ public class CharacterTesterScript : MonoBehaviour
     private void GeneratePhraze()
     {
         // The upper bound is exclusive for integers, so every index stays within the array.
-        int word = Random.Range(0, phrazes.Length);
-        string phraze = phrazes[word];
-        Debug.Log(phraze);
+        Debug.Log(phrazes[Random.Range(0, phrazes.Length)]);
     }
 }

@@ -22,9 +22,7 @@ public class GamblingManager : MonoBehaviour {
 	#region LOCAL FUNCTIONS
 	void UpdateCoins ()
 	{
-		int _coins = CoinsStorage.instance.GetCoins();
-		string _coinsString = _coins.ToString();
-		coinsLabel.text = _coinsString;
+		coinsLabel.text = CoinsStorage.instance.GetCoins().ToString();
 	}
 	#endregion
 

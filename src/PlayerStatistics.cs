@@ -12,17 +12,14 @@ public class PlayerStatistics
     /// </summary>
     public static void Save(StatisticsSerializableData _dataToSave)
     {
-        string folder = Application.persistentDataPath;
-        string path = folder + "/" + filename;
-        CylaLin.Serializer.Serialize<StatisticsSerializableData>(_dataToSave, path);
+        string path = Application.persistentDataPath + "/" + filename;
+        Serializer.Serialize<StatisticsSerializableData>(_dataToSave, path);
     }
 
     private static StatisticsSerializableData Load()
     {
-        string folder = Application.persistentDataPath;
-        string path = folder + "/" + filename;
-        StatisticsSerializableData loadedData = CylaLin.Serializer.Deserialize<StatisticsSerializableData>(path);
-        return loadedData;
+        string path = Application.persistentDataPath + "/" + filename;
+        return Serializer.Deserialize<StatisticsSerializableData>(path);
     }
 
     /// <summary>
@@ -31,7 +28,6 @@ public class PlayerStatistics
     /// </summary>
     public static StatisticsSerializableData GetData()
     {
-        StatisticsSerializableData data = Load();
-        return data;
+        return Load();
     }
 }

@@ -52,7 +52,7 @@ namespace Gambling
         public static void Save(GambleBasicSequence _sequenceToSave)
         {
             // Stored as a file named by filename under the platform's persistent data folder.
-            Serializer.Serialize(_sequenceToSave, (Application.persistentDataPath + '/' + filename));
+            Serializer.Serialize(_sequenceToSave, Application.persistentDataPath + '/' + filename);
         }
 
         public static GambleBasicSequence Load()
