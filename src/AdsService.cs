@@ -12,55 +12,55 @@ public class AdsService : MonoBehaviour
     {
         // Singleton runs before InitializeClient, so a duplicate is destroyed and builds no
         // second ad client.
-        this.Singleton();
-        if (AdsService.instance == this)
+        Singleton();
+        if (instance == this)
         {
-            this.InitializeClient();
+            InitializeClient();
         }
     }
 
     private void Singleton()
     {
-        if (AdsService.instance == null)
+        if (instance == null)
         {
-            AdsService.instance = this;
-            UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+            instance = this;
+            DontDestroyOnLoad(gameObject);
         }
         else
         {
             // A second instance destroys its own object at once, so only the first AdsService
             // survives scene loads.
-            UnityEngine.Object.DestroyImmediate(base.gameObject);
+            DestroyImmediate(gameObject);
         }
     }
 
     private void InitializeClient()
     {
-        this.client = new AdsClientAppodeal();
-        this.client.Initialize();
+        client = new AdsClientAppodeal();
+        client.Initialize();
     }
 
     public void ShowInterstitial()
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.ShowInterstitial();
+            client.ShowInterstitial();
         }
         else
         {
-            UnityEngine.Debug.Log("Ads error: Ads Client is null");
+            Debug.Log("Ads error: Ads Client is null");
         }
     }
 
     public void ShowRewardedVideo()
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.ShowRewardedVideo();
+            client.ShowRewardedVideo();
         }
         else
         {
-            UnityEngine.Debug.Log("Ads error: Ads Client is null");
+            Debug.Log("Ads error: Ads Client is null");
         }
     }
 
@@ -69,12 +69,12 @@ public class AdsService : MonoBehaviour
     /// </summary>
     public bool IsInterstitialLoaded()
     {
-        return this.client != null && this.client.isInterstitialLoaded();
+        return client != null && client.isInterstitialLoaded();
     }
 
     public bool IsRewardedVideoLoaded()
     {
-        return this.client != null && this.client.isRewardedVideoLoaded();
+        return client != null && client.isRewardedVideoLoaded();
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ public class AdsService : MonoBehaviour
     /// </summary>
     public static void Create()
     {
-        if (AdsService.instance == null)
+        if (instance == null)
         {
             GameObject gameObject = new GameObject();
             gameObject.AddComponent<AdsService>();
@@ -97,33 +97,33 @@ public class AdsService : MonoBehaviour
     /// </summary>
     public void SetHandleOnRewardedVideoFinished(AdsDelegate _delegate)
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.eventOnRewardedVideoFinished = _delegate;
+            client.eventOnRewardedVideoFinished = _delegate;
         }
     }
 
     public void SetHandleOnInterstitialLoaded(AdsDelegate _delegate)
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.eventOnInterstitialLoaded = _delegate;
+            client.eventOnInterstitialLoaded = _delegate;
         }
     }
 
     public void SetHandleOnInterstitialClosed(AdsDelegate _delegate)
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.eventOnInterstitialClosed = _delegate;
+            client.eventOnInterstitialClosed = _delegate;
         }
     }
 
     public void SetHandleOnRewardedVideoLoaded(AdsDelegate _delegate)
     {
-        if (this.client != null)
+        if (client != null)
         {
-            this.client.eventOnRewardedVideoLoaded = _delegate;
+            client.eventOnRewardedVideoLoaded = _delegate;
         }
     }
 }
